@@ -13,9 +13,9 @@ namespace Ch11_InstallWindowsSerivce {
         public ServiceInstall() {
             this.servInstall = new ServiceInstaller();
             this.procInstall = new ServiceProcessInstaller();
-            //' service will run under system account
+            // service will run under system account
             this.procInstall.Account = ServiceAccount.LocalSystem;
-            //' service will have Start Type: Automatic
+            // service will have Start Type: Automatic
             this.servInstall.ServiceName = "Service1";
             this.servInstall.StartType = ServiceStartMode.Automatic;
             Installers.Add(this.procInstall);
